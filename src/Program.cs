@@ -20,9 +20,9 @@ namespace ConsoleApp1
             // Only 3307 picks the first settings; every other port value, including the fixed 3306
             // above, uses the second.
             if (targetPort == 3307)
-                connectionString = $"Server=localhost;Port=3307;UserID=root;Password=none;Database=classicmodels";
+                connectionString = "Server=localhost;Port=3307;UserID=root;Password=none;Database=classicmodels";
             else
-                connectionString = $"Server=localhost;Port=3306;UserID=root;Password='';Database=classicmodels";
+                connectionString = "Server=localhost;Port=3306;UserID=root;Password='';Database=classicmodels";
 
             using (var connection = new MySqlConnection(connectionString))
             {
